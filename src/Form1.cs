@@ -511,6 +511,8 @@ namespace Ping_Monitor
 
 
 
+            if (file.BaseStream == null)
+                file = My.MyProject.Computer.FileSystem.OpenTextFileWriter(dosyatam, true);
             Timer1.Enabled = true;
             btnstart.Visible = false;
             btnstop.Visible = true;
@@ -680,6 +682,47 @@ namespace Ping_Monitor
                 CheckBox3.Text = ini.ReadValue("ENG", "9");
                 CheckBox4.Text = ini.ReadValue("ENG", "10");
                 CheckBox6.Text = ini.ReadValue("ENG", "11");
+            }
+        }
+
+        private void saniye_TextChanged(object sender, EventArgs e)
+        {
+            int sure;
+            if (int.TryParse(saniye.Text, out sure) && sure >= 1)
+                Timer1.Interval = sure * 1000;
+        }
+
+        private void Timer1_Tick(object sender, EventArgs e)
+        {
+            string satir = DateAndTime.Now + "   " + ip1.Text + "   ";
+            if (Cevap(ip1.Text))
+            {
+                satir += mesaj1;
+                if (pingses != "")
+                    My.MyProject.Computer.Audio.Play(pingses);
+            }
+            else
+            {
+                satir += mesaj2 + "   " + (Cevap(txtnetkontrol.Text) ? mesaj3 : mesaj4);
+                if (alarmses != "")
+                    My.MyProject.Computer.Audio.Play(alarmses);
+            }
+            ListBox1.Items.Add(satir);
+            file.WriteLine(satir);
+            file.Flush();
+        }
+
+        // True when the address answers a ping within a second; an address that can't be resolved doesn't.
+        private bool Cevap(string adres)
+        {
+            try
+            {
+                using (System.Net.NetworkInformation.Ping ping = new System.Net.NetworkInformation.Ping())
+                    return ping.Send(adres, 1000).Status == System.Net.NetworkInformation.IPStatus.Success;
+            }
+            catch (Exception)
+            {
+                return false;
             }
         }
 
