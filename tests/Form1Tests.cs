@@ -45,6 +45,16 @@ namespace Ping_Monitor.Tests
             return typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
+        // Opens the window and presses START on the address, with a tick every second.
+        void Start(string address, string control)
+        {
+            Open();
+            form.ip1.Text = address;
+            form.txtnetkontrol.Text = control;
+            form.saniye.Text = "1";
+            form.btnstart.PerformClick();
+        }
+
         // Runs the window's messages until Timer1 adds the next line to the list.
         string NextLine()
         {
@@ -151,10 +161,7 @@ namespace Ping_Monitor.Tests
         [Test]
         public void StartLogsEachReplyInTheListAndTheLog()
         {
-            Open();
-            form.ip1.Text = "127.0.0.1";
-            form.saniye.Text = "1";
-            form.btnstart.PerformClick();
+            Start("127.0.0.1", "127.0.0.1");
             string line = NextLine();
             StringAssert.EndsWith("127.0.0.1   Reply received", line);
             StringAssert.Contains(line, Log());
@@ -163,11 +170,7 @@ namespace Ping_Monitor.Tests
         [Test]
         public void NoReplyAddsWhetherTheInternetControlAddressReplied()
         {
-            Open();
-            form.ip1.Text = "nohost.invalid";
-            form.txtnetkontrol.Text = "127.0.0.1";
-            form.saniye.Text = "1";
-            form.btnstart.PerformClick();
+            Start("nohost.invalid", "127.0.0.1");
             StringAssert.EndsWith("nohost.invalid   No reply   Internet connection is up", NextLine());
             form.txtnetkontrol.Text = "nocontrol.invalid";
             string line = NextLine();
@@ -178,10 +181,7 @@ namespace Ping_Monitor.Tests
         [Test]
         public void StartAfterStopGoesOnLogging()
         {
-            Open();
-            form.ip1.Text = "127.0.0.1";
-            form.saniye.Text = "1";
-            form.btnstart.PerformClick();
+            Start("127.0.0.1", "127.0.0.1");
             NextLine();
             form.btnstop.PerformClick();
             Assert.That(form.Timer1.Enabled, Is.False);
