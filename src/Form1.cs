@@ -120,7 +120,7 @@ namespace Ping_Monitor
             this.CheckBox6.CheckedChanged += new System.EventHandler(this.CheckBox6_CheckedChanged);
             this.saniye.TextChanged += new System.EventHandler(this.saniye_TextChanged);
             this.topcheck.CheckedChanged += new System.EventHandler(this.topcheck_CheckedChanged);
-            this.btn_kaydet.Click += new System.EventHandler(this.byn_kaydet_Click);
+            this.btn_kaydet.Click += new System.EventHandler(this.btn_kaydet_Click);
             this.cbtr.CheckedChanged += new System.EventHandler(this.cbtr_CheckedChanged);
             this.cbeng.CheckedChanged += new System.EventHandler(this.cbeng_CheckedChanged);
             this.Timer2.Tick += new System.EventHandler(this.Timer2_Tick);
@@ -619,7 +619,7 @@ namespace Ping_Monitor
             Ping_Monitor.My.MySettingsProperty.Settings.Save();
         }
 
-        private void byn_kaydet_Click(object sender, EventArgs e)
+        private void btn_kaydet_Click(object sender, EventArgs e)
         {
           
             ini.WriteValue("ipadresler", "1", ip1.Text);
