@@ -108,10 +108,10 @@ namespace Ping_Monitor
             this.Timer2 = new Timer(this.components);
             this.txtnetkontrol = new System.Windows.Forms.TextBox();
             this.GroupBox5 = new System.Windows.Forms.GroupBox();
-            this.btnstart.Click += new System.EventHandler(this.Button1_Click);
+            this.btnstart.Click += new System.EventHandler(this.btnstart_Click);
             this.ip1.TextChanged += new System.EventHandler(this.ip1_TextChanged);
             this.Timer1.Tick += new System.EventHandler(this.Timer1_Tick);
-            this.btnstop.Click += new System.EventHandler(this.Button2_Click);
+            this.btnstop.Click += new System.EventHandler(this.btnstop_Click);
             this.CheckBox1.CheckedChanged += new System.EventHandler(this.CheckBox1_CheckedChanged);
             this.CheckBox2.CheckedChanged += new System.EventHandler(this.CheckBox2_CheckedChanged);
             this.CheckBox3.CheckedChanged += new System.EventHandler(this.CheckBox3_CheckedChanged);
@@ -505,7 +505,7 @@ namespace Ping_Monitor
 
         }
 
-        private void Button1_Click(object sender, EventArgs e)
+        private void btnstart_Click(object sender, EventArgs e)
 
         {
 
@@ -521,7 +521,7 @@ namespace Ping_Monitor
             this.ip1.Enabled = false;
         }
 
-        private void Button2_Click(object sender, EventArgs e)
+        private void btnstop_Click(object sender, EventArgs e)
         {
 
             this.ip1.Enabled = true;
