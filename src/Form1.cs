@@ -728,10 +728,7 @@ namespace Ping_Monitor
 
         private void Timer2_Tick(object sender, EventArgs e)
         {
-            string text;
-            text = Text;
-            text = text.Substring(1) + text.Substring(0, 1);
-            Text = text;
+            Text = Text.Substring(1) + Text.Substring(0, 1);
         }
     }
 }
