@@ -55,10 +55,10 @@ namespace Ping_Monitor
         private string mesaj01;
         private string mesaj02;
 
-        object mesaj1;
-        object mesaj2;
-        object mesaj3;
-        object mesaj4;
+        string mesaj1;
+        string mesaj2;
+        string mesaj3;
+        string mesaj4;
         
 
         System.IO.StreamWriter file;
